@@ -57,6 +57,13 @@ namespace ZPGQuest
 			PABCSystem.PABCSystem.Readln();
 		}
 
+		public static void Main()
+		{
+			EnsureInitialized();
+			ResetStats();
+			ShowStatus();
+		}
+
 		public static bool Initialized;
 		public static void EnsureInitialized()
 		{
