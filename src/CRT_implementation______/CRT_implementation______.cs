@@ -39,8 +39,7 @@ namespace CRT_implementation______
 		
 		public static bool RedirectIOUnitUsed()
 		{
-			Type t1 = Assembly.GetExecutingAssembly().GetType("__RedirectIOMode."+"__RedirectIOMode");
-			return t1 != null;
+			return Assembly.GetExecutingAssembly().GetType("__RedirectIOMode."+"__RedirectIOMode") != null;
 		}
 	}
 }
